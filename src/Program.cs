@@ -26,7 +26,7 @@ namespace ZENDALIN
             string quotedComment = "\"" + comment.Replace("\"", "'") + "\"";
 
             // Each && step runs only if the previous one succeeded; pause keeps the window open.
-            System.Diagnostics.Process.Start("cmd.exe", "/C git branch -M main && git add --all && git commit -m " + quotedComment + " & git push --set-upstream origin main & pause");
+            System.Diagnostics.Process.Start("cmd.exe", "/C git branch -M main && git add --all && git commit -m " + quotedComment + " & git push --set-upstream origin main && git push & pause");
         }
 
     }
